@@ -271,15 +271,14 @@ namespace IDEPlugin
 									ECS = EditView.CharPosToPos(ECP);
 									ECE = EditView.CharPosToPos(ECP3);
 
-									// The span excludes one character before the end, so a block
-									// shorter than two characters is ignored.
+									// A block shorter than two characters is ignored.
 									if (ECE - ECS - 1 > 0)
 									{
 										Borland.Studio.ToolsAPI.IOTAFileReader Reader = SourceEditor.CreateReader();
 										// Reading the leading ECS bytes advances the reader to the
 										// block start before the block itself is read.
 										Reader.Read(ECS, 0);
-										string S = System.Text.Encoding.UTF8.GetString(Reader.Read(ECE - ECS - 1, 0));
+										string S = System.Text.Encoding.UTF8.GetString(Reader.Read(ECE - ECS, 0));
 										Reader.Close();
 
 										ToggleRegion(ref Frame, ref S);

@@ -50,6 +50,32 @@ namespace Options
 		}
 
 		/// <summary>
+		/// TOptions' metaclass; ad is its instance, which Load and LoadFrom take as Self.
+		/// </summary>
+		[System.CLSCompliant(false)] [System.Runtime.InteropServices.ComVisible(false)] public class k : TSettingsObject.b
+		{
+			public static TOptions.k ad;
+
+			public k() : base()
+			{
+				FInstanceTypeHandle = typeof(TOptions).TypeHandle;
+			}
+
+			static k()
+			{
+				ad = new TOptions.k();
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TOptions).TypeHandle);
+			}
+
+			public override object __n44d8890f883820620ec58307()
+			{
+				object TOptions_NewInstance_Result = new TOptions();
+
+				return TOptions_NewInstance_Result;
+			}
+		}
+
+		/// <summary>
 		/// Forces the unit initializer of Options.Units.Options to run before the class is first
 		/// used.
 		/// </summary>
