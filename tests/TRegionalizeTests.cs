@@ -31,7 +31,7 @@ namespace Tests {
     }
 
     private TSourceEditor Open(params string[] lines) {
-      File.WriteAllText(FSourceFile, string.Join("\n", lines) + "\n");
+      File.WriteAllText(FSourceFile, Lines(lines));
       return FIDE.OpenFile(FSourceFile);
     }
 
