@@ -297,10 +297,15 @@ namespace IDEPlugin
 								}
 								catch (Exception RawException)
 								{
-									// Any error during the edit is swallowed, and the editor is
-									// still shown afterwards.
+									// Any error during the edit is shown in the message dialog, and
+									// the editor is still shown afterwards.
 									Exception E = RawException is System.Runtime.CompilerServices.RuntimeWrappedException ? (Exception)((System.Runtime.CompilerServices.RuntimeWrappedException)RawException).WrappedException : RawException;
 									Borland.Delphi.Units.System.s = E;
+									Message.TFormMessage FormMessage = new Message.TFormMessage();
+
+									FormMessage.Message = E.Message;
+									FormMessage.ShowDialog();
+									Borland.Delphi.TObjectHelper.Free((object)FormMessage);
 									Borland.Delphi.Units.System.s = null;
 								}
 
