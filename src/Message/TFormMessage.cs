@@ -22,36 +22,36 @@ namespace Message
 			this.LabelMessage = new System.Windows.Forms.Label();
 			this.BtnOK = new System.Windows.Forms.Button();
 			this.BorderExtender = new Visibles.TBorderExtender();
-			((System.Windows.Forms.Control)(this.Panel)).SuspendLayout();
+			this.Panel.SuspendLayout();
 			base.SuspendLayout();
-			((System.Windows.Forms.Control)(this.Panel)).Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-			this.BorderExtender.SetBorder3DStyle((object)this.Panel, System.Windows.Forms.Border3DStyle.SunkenOuter);
-			((System.Windows.Forms.Control)(this.Panel)).Controls.Add((System.Windows.Forms.Control)(this.LabelMessage));
-			((System.Windows.Forms.Control)(this.Panel)).Location = new System.Drawing.Point(0, 0);
-			((System.Windows.Forms.Control)(this.Panel)).Name = "Panel";
-			((System.Windows.Forms.Control)(this.Panel)).Size = new System.Drawing.Size(250, 39);
-			((System.Windows.Forms.Control)(this.Panel)).TabIndex = 1;
-			this.BorderExtender.SetBorder3DStyle((object)this.LabelMessage, System.Windows.Forms.Border3DStyle.Adjust);
-			((System.Windows.Forms.Control)(this.LabelMessage)).Dock = System.Windows.Forms.DockStyle.Fill;
-			((System.Windows.Forms.Label)(this.LabelMessage)).FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			((System.Windows.Forms.Control)(this.LabelMessage)).Location = new System.Drawing.Point(0, 0);
-			((System.Windows.Forms.Control)(this.LabelMessage)).Name = "LabelMessage";
-			((System.Windows.Forms.Control)(this.LabelMessage)).Size = new System.Drawing.Size(250, 39);
-			((System.Windows.Forms.Control)(this.LabelMessage)).TabIndex = 2;
-			((System.Windows.Forms.Label)(this.LabelMessage)).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			((System.Windows.Forms.Control)(this.BtnOK)).Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-			((System.Windows.Forms.Control)(this.BtnOK)).BackColor = System.Drawing.Color.LightSteelBlue;
-			this.BorderExtender.SetBorder3DStyle((object)this.BtnOK, System.Windows.Forms.Border3DStyle.Adjust);
-			((System.Windows.Forms.Button)(this.BtnOK)).DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			((System.Windows.Forms.ButtonBase)(this.BtnOK)).FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			((System.Windows.Forms.Control)(this.BtnOK)).Location = new System.Drawing.Point(170, 46);
-			((System.Windows.Forms.Control)(this.BtnOK)).Name = "BtnOK";
-			((System.Windows.Forms.Control)(this.BtnOK)).TabIndex = 2;
-			((System.Windows.Forms.Control)(this.BtnOK)).Text = "&Ok";
+			this.Panel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+			this.BorderExtender.SetBorder3DStyle(this.Panel, System.Windows.Forms.Border3DStyle.SunkenOuter);
+			this.Panel.Controls.Add(this.LabelMessage);
+			this.Panel.Location = new System.Drawing.Point(0, 0);
+			this.Panel.Name = "Panel";
+			this.Panel.Size = new System.Drawing.Size(250, 39);
+			this.Panel.TabIndex = 1;
+			this.BorderExtender.SetBorder3DStyle(this.LabelMessage, System.Windows.Forms.Border3DStyle.Adjust);
+			this.LabelMessage.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.LabelMessage.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.LabelMessage.Location = new System.Drawing.Point(0, 0);
+			this.LabelMessage.Name = "LabelMessage";
+			this.LabelMessage.Size = new System.Drawing.Size(250, 39);
+			this.LabelMessage.TabIndex = 2;
+			this.LabelMessage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.BtnOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+			this.BtnOK.BackColor = System.Drawing.Color.LightSteelBlue;
+			this.BorderExtender.SetBorder3DStyle(this.BtnOK, System.Windows.Forms.Border3DStyle.Adjust);
+			this.BtnOK.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.BtnOK.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.BtnOK.Location = new System.Drawing.Point(170, 46);
+			this.BtnOK.Name = "BtnOK";
+			this.BtnOK.TabIndex = 2;
+			this.BtnOK.Text = "&Ok";
 			base.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			base.ClientSize = new System.Drawing.Size(250, 75);
-			base.Controls.Add((System.Windows.Forms.Control)(this.BtnOK));
-			base.Controls.Add((System.Windows.Forms.Control)(this.Panel));
+			base.Controls.Add(this.BtnOK);
+			base.Controls.Add(this.Panel);
 			base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			base.MaximizeBox = false;
 			base.MinimizeBox = false;
@@ -59,7 +59,7 @@ namespace Message
 			base.ShowInTaskbar = false;
 			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Regionalize";
-			((System.Windows.Forms.Control)(this.Panel)).ResumeLayout(false);
+			this.Panel.ResumeLayout(false);
 			base.ResumeLayout(false);
 		}
 
@@ -88,7 +88,7 @@ namespace Message
 			set
 			{
 				this.FMessage = value;
-				((System.Windows.Forms.Control)(this.LabelMessage)).Text = this.FMessage;
+				this.LabelMessage.Text = this.FMessage;
 			}
 		}
 
@@ -99,7 +99,7 @@ namespace Message
 		public TFormMessage() : base()
 		{
 			this.InitializeComponent();
-			((System.Windows.Forms.ScrollableControl)(this.Panel)).DockPadding.All = 4;
+			this.Panel.DockPadding.All = 4;
 		}
 
 		/// <summary>
