@@ -130,10 +130,10 @@ namespace IDEPlugin
 			{
 				do
 				{
-					S.Add((object)Line);
+					S.Add(Line);
 					Line = Sr.ReadLine();
 				}
-				while (!(Line == null));
+				while (Line != null);
 			}
 
 			Sr.Close();
@@ -142,25 +142,25 @@ namespace IDEPlugin
 			// only passes non-empty text.
 			Line = ((string)(S[0])).Trim();
 
-			bool IsFirstLineComment = S.Count > 0 && Line?.Length >= 2 && String.CompareOrdinal(Line.Substring(0, 2), "//") == 0;
+			bool IsFirstLineComment = Line.Length >= 2 && String.CompareOrdinal(Line.Substring(0, 2), "//") == 0;
 
-			if (Frame.Add == true)
+			if (Frame.Add)
 			{
 				// Adding is skipped when the selection already opens with a region directive,
 				// checked on the line after a leading comment when there is one, so a region is
 				// not nested on itself.
-				if ((IsFirstLineComment == false && S.Count > 0 && ((string)(S[0])).ToLower().IndexOf("{$region").Equals(-1)) || (IsFirstLineComment == true && S.Count > 1 && ((string)(S[1])).ToLower().IndexOf("{$region").Equals(-1)))
+				if ((!IsFirstLineComment && ((string)(S[0])).ToLower().IndexOf("{$region") == -1) || (IsFirstLineComment && S.Count > 1 && ((string)(S[1])).ToLower().IndexOf("{$region") == -1))
 				{
-					if (IsFirstLineComment == true)
+					if (IsFirstLineComment)
 					{
 						// For a first line "// Setup", the result starts with {$region 'Setup'}
 						// and the comment line itself is consumed.
-						Sb = Sb.Append(String.Concat("{$region '", Line.Substring(2).Trim(), "'}"));
+						Sb.Append(String.Concat("{$region '", Line.Substring(2).Trim(), "'}"));
 						Sb.Append(System.Environment.NewLine);
 					}
 					else
 					{
-						Sb = Sb.Append("{$region}");
+						Sb.Append("{$region}");
 						Sb.Append(System.Environment.NewLine);
 						Sb.Append(S[0]);
 						Sb.Append(System.Environment.NewLine);
@@ -185,9 +185,9 @@ namespace IDEPlugin
 				// Needs at least two lines, with a region directive on the first and an endregion
 				// directive on the last; the match is case-insensitive and anywhere within the
 				// line.
-				if (S.Count > 1 && !((string)(S[0])).ToLower().IndexOf("{$region").Equals(-1) && !((string)(S[S.Count-1])).ToLower().IndexOf("{$endregion").Equals(-1))
+				if (S.Count > 1 && ((string)(S[0])).ToLower().IndexOf("{$region") != -1 && ((string)(S[S.Count - 1])).ToLower().IndexOf("{$endregion") != -1)
 				{
-					for (i = 1; i <= S.Count - 1 - 1; i++)
+					for (i = 1; i <= S.Count - 2; i++)
 					{
 						Sb.Append(S[i]);
 						Sb.Append(System.Environment.NewLine);
@@ -238,15 +238,15 @@ namespace IDEPlugin
 
 						FormMessage.Message = "Too many views open, please close all but one";
 						FormMessage.ShowDialog();
-						Borland.Delphi.TObjectHelper.Free((object)FormMessage);
+						Borland.Delphi.TObjectHelper.Free(FormMessage);
 
-						((Borland.Studio.ToolsAPI.IOTAEditor)(SourceEditor)).Show();
+						SourceEditor.Show();
 					}
 					else
 					{
 						if (SourceEditor.EditViewCount >= 1)
 						{
-							EditView = (Borland.Studio.ToolsAPI.IOTAEditView)(SourceEditor.GetEditView(0));
+							EditView = SourceEditor.GetEditView(0);
 
 							if (SourceEditor.BlockType != Borland.Studio.ToolsAPI.OTABlockType.btColumn)
 							{
@@ -292,7 +292,7 @@ namespace IDEPlugin
 										Writer.Insert(S);
 										Writer.Close();
 
-										((Borland.Studio.ToolsAPI.IOTAEditor)(SourceEditor)).MarkModified();
+										SourceEditor.MarkModified();
 									}
 								}
 								catch (Exception RawException)
@@ -305,11 +305,11 @@ namespace IDEPlugin
 
 									FormMessage.Message = E.Message;
 									FormMessage.ShowDialog();
-									Borland.Delphi.TObjectHelper.Free((object)FormMessage);
+									Borland.Delphi.TObjectHelper.Free(FormMessage);
 									Borland.Delphi.Units.System.s = null;
 								}
 
-								((Borland.Studio.ToolsAPI.IOTAEditor)(SourceEditor)).Show();
+								SourceEditor.Show();
 							}
 						}
 					}
@@ -408,12 +408,12 @@ namespace IDEPlugin
 				// handlers.
 				[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] add
 				{
-					FIDEShutdown = (System.EventHandler)(System.Delegate.Combine(FIDEShutdown, value) as System.EventHandler);
+					FIDEShutdown = System.Delegate.Combine(FIDEShutdown, value) as System.EventHandler;
 				}
 
 				[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] remove
 				{
-					FIDEShutdown = (System.EventHandler)(System.Delegate.Remove(FIDEShutdown, value) as System.EventHandler);
+					FIDEShutdown = System.Delegate.Remove(FIDEShutdown, value) as System.EventHandler;
 				}
 			}
 
@@ -452,57 +452,57 @@ namespace IDEPlugin
 
 			public void Free()
 			{
-				Borland.Delphi.TObjectHelper.Free((object)this);
+				Borland.Delphi.TObjectHelper.Free(this);
 			}
 
 			[return: TAliasType(typeof(TClass))] public TClass ClassType()
 			{
-				return Borland.Delphi.TObjectHelper.ClassType((object)this);
+				return Borland.Delphi.TObjectHelper.ClassType(this);
 			}
 
 			[TMethodAttribute(4u)] public static string ClassName(n Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassName((TClass)Self);
+				return Borland.Delphi.TObjectHelper.ClassName(Self);
 			}
 
 			[TMethodAttribute(4u)] public static bool ClassNameIs(n Self, [In] string Name)
 			{
-				return Borland.Delphi.TObjectHelper.ClassNameIs((TClass)Self, Name);
+				return Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
 			}
 
 			[TMethodAttribute(4u)] [return: TAliasType(typeof(TClass))] public static TClass ClassParent(n Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassParent((TClass)Self);
+				return Borland.Delphi.TObjectHelper.ClassParent(Self);
 			}
 
 			[TMethodAttribute(4u)] public static System.Type ClassInfo(n Self)
 			{
-				return Borland.Delphi.TObjectHelper.ClassInfo((TClass)Self);
+				return Borland.Delphi.TObjectHelper.ClassInfo(Self);
 			}
 
 			[TMethodAttribute(4u)] public static bool InheritsFrom(n Self, TClass AClass)
 			{
-				return Borland.Delphi.TObjectHelper.InheritsFrom((TClass)Self, AClass);
+				return Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
 			}
 
 			[TMethodAttribute(4u)] public static MemberInfo MethodAddress(n Self, [In] string AName)
 			{
-				return Borland.Delphi.TObjectHelper.MethodAddress((TClass)Self, AName);
+				return Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
 			}
 
 			[TMethodAttribute(4u)] public static string MethodName(n Self, MemberInfo ACode)
 			{
-				return Borland.Delphi.TObjectHelper.MethodName((TClass)Self, ACode);
+				return Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
 			}
 
 			public object FieldAddress([In] string AName)
 			{
-				return Borland.Delphi.TObjectHelper.FieldAddress((object)this, AName);
+				return Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
 			}
 
 			public void Dispatch(ref object Message)
 			{
-				Borland.Delphi.TObjectHelper.Dispatch((object)this, ref Message);
+				Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
 			}
 
 			public class n : Borland.Delphi.__Class
