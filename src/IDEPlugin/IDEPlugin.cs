@@ -55,24 +55,24 @@ namespace IDEPlugin
 		{
 			int KeysToShortCut_Result = 0;
 
-			if ((((int)(ShortCut)) & ((int)(131072))) != 0)
+			if ((ShortCut & Keys.Control) != 0)
 			{
 				KeysToShortCut_Result = KeysToShortCut_Result | 16384;
 			}
 
-			if ((((int)(ShortCut)) & ((int)(65536))) != 0)
+			if ((ShortCut & Keys.Shift) != 0)
 			{
 				KeysToShortCut_Result = KeysToShortCut_Result | 8192;
 			}
 
-			if ((((int)(ShortCut)) & ((int)(262144))) != 0)
+			if ((ShortCut & Keys.Alt) != 0)
 			{
 				KeysToShortCut_Result = KeysToShortCut_Result | 32768;
 			}
 
 			// Strips the modifier flags so only the virtual key code is OR-ed into the result.
-			ShortCut = (Keys)((int)((int)(ShortCut) & 65535));
-			KeysToShortCut_Result = KeysToShortCut_Result | Convert.ToInt32((object)ShortCut);
+			ShortCut = ShortCut & Keys.KeyCode;
+			KeysToShortCut_Result = KeysToShortCut_Result | (int)ShortCut;
 
 			return KeysToShortCut_Result;
 		}
@@ -99,12 +99,12 @@ namespace IDEPlugin
 		{
 			if (Args.NotifyCode == Borland.Studio.ToolsAPI.OTAFileNotification.ofnPackageInstalled || Args.NotifyCode == Borland.Studio.ToolsAPI.OTAFileNotification.ofnPackageUninstalled || Args.NotifyCode == Borland.Studio.ToolsAPI.OTAFileNotification.ofnFileOpened)
 			{
-				if (this.Options.ItemRemoveShortcut != 0)
+				if (this.Options.ItemRemoveShortcut != Keys.None)
 				{
 					this.MenuItemRemove.Shortcut = TIDEPlugin.KeysToShortCut(this.Options.ItemRemoveShortcut);
 				}
 
-				if (this.Options.ItemAddShortcut != 0)
+				if (this.Options.ItemAddShortcut != Keys.None)
 				{
 					this.MenuItemAdd.Shortcut = TIDEPlugin.KeysToShortCut(this.Options.ItemAddShortcut);
 				}
