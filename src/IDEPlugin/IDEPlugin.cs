@@ -251,25 +251,25 @@ namespace IDEPlugin
 							if (SourceEditor.BlockType != Borland.Studio.ToolsAPI.OTABlockType.btColumn)
 							{
 								int ECS, ECE;
-								Borland.Studio.ToolsAPI.OTACharPos ECP, ECP3;
+								Borland.Studio.ToolsAPI.OTACharPos BlockStart, BlockAfter;
 
 								try
 								{
-									ECP = SourceEditor.BlockStart;
-									ECP3 = SourceEditor.BlockAfter;
+									BlockStart = SourceEditor.BlockStart;
+									BlockAfter = SourceEditor.BlockAfter;
 									// Widens the selection to whole lines: the start moves to
 									// column 0 and a partial last line is taken up to the start of
 									// the next line.
-									ECP.CharIndex = 0;
+									BlockStart.CharIndex = 0;
 
-									if (ECP3.CharIndex > 0)
+									if (BlockAfter.CharIndex > 0)
 									{
-										ECP3.CharIndex = 0;
-										ECP3.Line = ECP3.Line + 1;
+										BlockAfter.CharIndex = 0;
+										BlockAfter.Line = BlockAfter.Line + 1;
 									}
 
-									ECS = EditView.CharPosToPos(ECP);
-									ECE = EditView.CharPosToPos(ECP3);
+									ECS = EditView.CharPosToPos(BlockStart);
+									ECE = EditView.CharPosToPos(BlockAfter);
 
 									// A block shorter than two characters is ignored.
 									if (ECE - ECS - 1 > 0)
@@ -379,7 +379,7 @@ namespace IDEPlugin
 			private int WizardIndex;
 			private Borland.Studio.ToolsAPI.IOTAWizardService Service;
 			private System.EventHandler FIDEShutdown;
-			protected internal bool Disposed_;
+			protected internal bool FDisposed;
 
 			public string IDString
 			{
@@ -443,10 +443,10 @@ namespace IDEPlugin
 			/// </summary>
 			public virtual void Dispose()
 			{
-				if (!(Disposed_))
+				if (!(FDisposed))
 				{
 					this.Service.RemoveWizard(this.WizardIndex);
-					this.Disposed_ = true;
+					this.FDisposed = true;
 				}
 			}
 
