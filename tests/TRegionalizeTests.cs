@@ -1,4 +1,4 @@
-// The plug-in's jobs, each run through IDERegister() and the stand-in IDE as the example drives it.
+// What the plug-in does, each run through IDERegister() and the stand-in IDE as the example drives it.
 using System;
 using System.Drawing;
 using System.IO;
